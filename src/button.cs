@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour. Both methods are empty.
+/// </summary>
+public class button : MonoBehaviour
+{
+
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
