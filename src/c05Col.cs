@@ -45,7 +45,6 @@ public class c05Col : MonoBehaviour
     {
         //音しょり
         AudioManager.instance.PlaySE(AudioManager.SE.OnButton);
-        // ChangeColor plays the button sound again, so one click triggers it twice.
         ChangeColor(position);
        
         //ボタンに反映
@@ -80,8 +79,6 @@ public class c05Col : MonoBehaviour
 
     private void ChangeColor(int position)
     {
-        AudioManager.instance.PlaySE(AudioManager.SE.OnButton);
-
         // Five steps, RED to WHITE, then back to RED.
         currentCOLOR[position]++;
         //Maxになったら先頭に戻る

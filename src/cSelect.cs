@@ -30,6 +30,7 @@ public class cSelect : MonoBehaviour
             // Must spell the same key as cCom.CONS_SEIKAI_FLAG + stage number.
             string strFlag = "CONS_SEIKAI_FLAG" + i;
             intSeikaiFlag[i] = PlayerPrefs.GetInt(strFlag);
+            SeikaiButton(i);
             // Stops at 8 because SeikaiButtonInteractable also touches the next button, and index
             // 10 would be out of range.
             if (i < 9)
