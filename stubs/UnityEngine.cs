@@ -85,7 +85,7 @@ namespace UnityEngine
     public class Transform : Component
     {
         Transform parentTransform;
-        public readonly List<Transform> children = new List<Transform>();
+        internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
 
         public Transform parent
@@ -121,7 +121,7 @@ namespace UnityEngine
     /// <summary>The game clock: advancing it runs the live coroutines and tweens frame by frame.</summary>
     public static class Time
     {
-        public const int framesPerSecond = 50;
+        const int framesPerSecond = 50;
         static long frame;
         public static float time => (float)((double)frame / framesPerSecond);
 
