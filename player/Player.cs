@@ -1,6 +1,7 @@
 // The start: loads scTitle and reads one command a line from standard input (click NAME, wait
 // SECONDS, look) until the input ends. The tests call the same methods.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -33,12 +34,14 @@ public static class Player
         return o.activeInHierarchy && Math.Abs(p.x) <= 500 && Math.Abs(p.y) <= 350;
     }
 
+    static IEnumerable<GameObject> Named(string name) => GameObject.all.Where(o => o.name == name && OnScreen(o));
+
     /// <summary>The object of that name on screen, or null.</summary>
-    public static GameObject Find(string name) => GameObject.all.FirstOrDefault(o => o.name == name && OnScreen(o));
+    public static GameObject Find(string name) => Named(name).FirstOrDefault();
 
     public static void Click(string name)
     {
-        Button button = GameObject.all.Where(o => o.name == name && OnScreen(o)).Select(o => o.GetComponent<Button>()).FirstOrDefault(b => b != null);
+        Button button = Named(name).Select(o => o.GetComponent<Button>()).FirstOrDefault(b => b != null);
         if (Find("imageNoClick") != null) Console.WriteLine("imageNoClick covers the screen: " + name + " can't be clicked");
         else if (button == null) Console.WriteLine("nothing to click named " + name + " on screen");
         else if (!button.interactable) Console.WriteLine(name + " is locked");

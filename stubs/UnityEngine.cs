@@ -123,7 +123,8 @@ namespace UnityEngine
     {
         const int framesPerSecond = 50;
         static long frame;
-        public static float time => (float)((double)frame / framesPerSecond);
+        static double now => (double)frame / framesPerSecond;
+        public static float time => (float)now;
 
         class Routine
         {
@@ -144,7 +145,7 @@ namespace UnityEngine
         static void Step(Routine routine)
         {
             if (!routine.steps.MoveNext()) routines.Remove(routine);
-            else routine.resumeAt = (double)frame / framesPerSecond + (routine.steps.Current is WaitForSeconds wait ? wait.seconds : 0);
+            else routine.resumeAt = now + (routine.steps.Current is WaitForSeconds wait ? wait.seconds : 0);
         }
 
         public static void Advance(float seconds)
@@ -155,7 +156,7 @@ namespace UnityEngine
                 foreach (Routine routine in routines.ToArray())
                 {
                     if (routine.owner == null) routines.Remove(routine);
-                    else if ((double)frame / framesPerSecond >= routine.resumeAt - 1e-6) Step(routine);
+                    else if (now >= routine.resumeAt - 1e-6) Step(routine);
                 }
             }
         }
