@@ -93,8 +93,8 @@ public class c00Gazou_For4 : MonoBehaviour
     }
     private Sprite Getsource(Mark mark)
     {
-        int second = (int)mark;
+        int index = (int)mark;
 
-        return markSource[second];
+        return markSource[index];
     }
 }
