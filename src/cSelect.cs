@@ -27,8 +27,7 @@ public class cSelect : MonoBehaviour
 
             //表示用文字列セットしセてー
             strStageName[i] = txtStageName[i].GetComponent<Text>().text;
-            // Must spell the same key as cCom.CONS_SEIKAI_FLAG + stage number.
-            string strFlag = "CONS_SEIKAI_FLAG" + i;
+            string strFlag = cCom.CONS_SEIKAI_FLAG + i;
             intSeikaiFlag[i] = PlayerPrefs.GetInt(strFlag);
             SeikaiButton(i);
             // Stops at 8 because SeikaiButtonInteractable also touches the next button, and index
@@ -45,7 +44,7 @@ public class cSelect : MonoBehaviour
         bool allClearflag = true;
         for (int i = 0; i < 10; i++)
         {
-            string strFlag = "CONS_SEIKAI_FLAG" + i;
+            string strFlag = cCom.CONS_SEIKAI_FLAG + i;
             intSeikaiFlag[i] = PlayerPrefs.GetInt(strFlag);
 
             // Stage 9 does not count toward the all-clear condition.
