@@ -24,7 +24,7 @@ public class GM06Num_ABC : MonoBehaviour
     }
 
     /// <summary>
-    /// Switches the track mid-scene; it is presumably called from a UI or timeline event.
+    /// Switches the track mid-scene when called from an event.
     /// </summary>
     public void BGMOnnakishiHert()
     {
